@@ -6,7 +6,6 @@ using System.Data;
 using System.Threading;
 using CALVOVIA;
 using CALVOVIA.CAPI;
-using CALVOVIA.Comm;
 
 namespace CALVOVIA.Model
 {
@@ -305,13 +304,13 @@ namespace CALVOVIA.Model
             WarmInterval = 20;
             EnableComb = true;
             TradeLogEnable = true;
-            // Sets the field directly, so unlike the other defaults it raises no PropertyChanged
-            // for TradingProtocol.
+            // Sets the field directly rather than through its property; no form binds it.
             mTradingProtocol = "udp";
         }
 
         /// <summary>
-        /// Copies every setting through the properties, so dst raises PropertyChanged for each one.
+        /// Copies every setting through the properties. Nothing is raised, so a form bound to dst
+        /// rereads its bindings afterwards.
         /// </summary>
         public static void Copy(LoginInfoModel dst, LoginInfoModel src)
         {

@@ -313,7 +313,8 @@ namespace CALVOVIA.Model
         public static int dataGridViewMaxSortCount = 100000;
 
         /// <summary>
-        /// The property setters of derived models call this; its body raises nothing.
+        /// The property setters of derived models call this; its body raises nothing, so forms
+        /// that bind a model reread their bindings (Binding.ReadValue) after changing it.
         /// </summary>
         protected void OnPropertyChanged(string PropertyName)
         {

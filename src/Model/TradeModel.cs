@@ -4,8 +4,6 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using CALVOVIA.Foundation;
-using CALVOVIA.Util;
 
 namespace CALVOVIA.Model {
     public class TradeModel {

@@ -34,6 +34,22 @@ namespace CALVOVIA.View
         private void DefaultMoreConfigClick(object sender, EventArgs e)
         {
             mLoginInfoModel.SetDefault();
+            ReadBindings();
+        }
+
+        /// <summary>
+        /// The model raises no change events, and under Mono even a raised one does not refresh
+        /// a bound box, so the boxes reread the model whenever it changes under them.
+        /// </summary>
+        private void ReadBindings()
+        {
+            foreach (Control control in tableLayoutPanel1.Controls)
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    binding.ReadValue();
+                }
+            }
         }
 
         /// <summary>
@@ -80,8 +96,10 @@ namespace CALVOVIA.View
 
         private void MoreConfigViewLoad(object sender, EventArgs e)
         {
-            // Reset on every load so a reopened dialog does not keep an earlier confirmation.
+            // Reset on every load so a reopened dialog does not keep an earlier confirmation, and
+            // shows the values that a close without Confirm restored.
             mIsSaveLoginInfo = false;
+            ReadBindings();
             LoginInfoModel.Copy(mSaveLoginInfoModel, mLoginInfoModel);
         }
 
