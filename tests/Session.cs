@@ -53,6 +53,49 @@ namespace CALVOVIA.Tests
             return this;
         }
 
+        /// <summary>
+        /// Brings the grid's tab to the front, as a user would to read it.
+        /// </summary>
+        public DataGridView Grid(string name)
+        {
+            var grid = Find<DataGridView>(MainForm, name);
+            var page = (TabPage)grid.Parent;
+            ((TabControl)page.Parent).SelectedTab = page;
+            return grid;
+        }
+
+        /// <summary>
+        /// The texts that a grid column shows, top to bottom.
+        /// </summary>
+        public static string[] Column(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
+        }
+
+        public static void SelectRow(DataGridView grid, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].FormattedValue) == text).Cells[column];
+        }
+
+        public string Figure(string name)
+        {
+            return Find<TextBox>(MainForm, name + "TextBox").Text;
+        }
+
+        /// <summary>
+        /// Fills the order entry and clicks 下单, then lets the timer's work run.
+        /// </summary>
+        public void Order(string instrument, string direction, string offset, decimal price, int volume)
+        {
+            Find<ComboBox>(MainForm, "instrumentComboBox").SelectedItem = instrument;
+            Find<ComboBox>(MainForm, "directionComboBox").SelectedItem = direction;
+            Find<ComboBox>(MainForm, "offsetComboBox").SelectedItem = offset;
+            Find<NumericUpDown>(MainForm, "priceNumericUpDown").Value = price;
+            Find<NumericUpDown>(MainForm, "volumeNumericUpDown").Value = volume;
+            Click(MainForm, "insertOrderButton");
+            MainForm.SyncData();
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
