@@ -7,7 +7,8 @@
  * a small fixed set of instruments, one account, orders that trade at once when they cross the
  * middle of their price limits and rest otherwise, positions built from the trades, automatic
  * combination of option spreads, option exercise and quotes. Nothing connects anywhere: the
- * server addresses are only stored. Callbacks run on the calling thread.
+ * server addresses are only stored. Callbacks run on the calling thread, once the call that
+ * caused them has done its work.
  * The record structs mirror those of src/CAPI/CXTFDataType.cs field for field.
  */
 #include <stdio.h>
@@ -596,25 +597,23 @@ int CXTFInsertOrder(CXTFInputOrder in, int instanceID)
     return deliver(0);
 }
 
-static Order *resting_order(Instance *s, void *order, int orderFlag)
+/* Cancels a resting order or exec order; what it held or froze is freed with its status. */
+static int cancel(void *order, int orderFlag, int instanceID)
 {
+    Instance *s = instance(instanceID);
     Order *o = (Order *)order;
     if (!s || o < s->orders || o >= s->orders + s->orderCount || !is_resting(o) || o->pub.orderFlag != orderFlag)
-        return NULL;
-    return o;
+        return ERR_CANNOT_CANCEL;
+    o->pub.orderStatus = OS_CANCELED;
+    POST(orderFlag == ORDF_EXEC ? s->spi.onCancelExecOrder : s->spi.onCancelOrder, CB_INT_PTR, 0, 0, o);
+    combine(s);
+    account_changed(s);
+    return deliver(0);
 }
 
 int CXTFCancelOrder(void *order, int instanceID)
 {
-    Instance *s = instance(instanceID);
-    Order *o = resting_order(s, order, ORDF_NORMAL);
-    if (!o)
-        return ERR_CANNOT_CANCEL;
-    o->pub.orderStatus = OS_CANCELED;
-    POST(s->spi.onCancelOrder, CB_INT_PTR, 0, 0, o);
-    combine(s);
-    account_changed(s);
-    return deliver(0);
+    return cancel(order, ORDF_NORMAL, instanceID);
 }
 
 char CXTFGetOptionsExecResult(const void *order)
@@ -649,15 +648,7 @@ int CXTFInsertExecOrder(CXTFExecOrder in, int instanceID)
 
 int CXTFCancelExecOrder(void *order, int instanceID)
 {
-    Instance *s = instance(instanceID);
-    Order *o = resting_order(s, order, ORDF_EXEC);
-    if (!o)
-        return ERR_CANNOT_CANCEL;
-    o->pub.orderStatus = OS_CANCELED;
-    POST(s->spi.onCancelExecOrder, CB_INT_PTR, 0, 0, o);
-    combine(s);
-    account_changed(s);
-    return deliver(0);
+    return cancel(order, ORDF_EXEC, instanceID);
 }
 
 int CXTFInsertQuote(CXTFInputQuote in, int instanceID)
