@@ -8,6 +8,21 @@ namespace CALVOVIA.Tests
     public class LoginTests
     {
         [Fact]
+        public void StartShowsTheLoginDialogAndRunsTheMainWindowAfterLogin()
+        {
+            string account = null;
+            OnDialog<LoginForm>(login =>
+            {
+                OnDialog<MainForm>(main => { account = Find<TextBox>(main, "AccountIDTextBox").Text; main.Close(); });
+                Find<TextBox>(login, "accountTextBox").Text = "8001";
+                Find<TextBox>(login, "passwordTextBox").Text = "secret";
+                Click(login, "loginButton");
+            });
+            Program.Main();
+            Assert.Equal("8001", account);
+        }
+
+        [Fact]
         public void LoginWithAccountAndPasswordOpensMainWindowWithItsFigures()
         {
             using (var s = new Session())
