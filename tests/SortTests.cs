@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using CALVOVIA.Model;
 using Xunit;
 using static CALVOVIA.Tests.Session;
 
@@ -40,6 +41,33 @@ namespace CALVOVIA.Tests
                 Assert.Equal(new[] { "1", "3", "4" }, Column(s.Grid("unTradedDataGridView"), "LocalOrderID"));
                 Assert.Equal(new[] { "已报入", "已报入", "已撤单", "已报入" }, Column(s.Grid("orderDataGridView"), "OrderStatus"));
                 Assert.Equal(4, s.MainForm.mOrderModel.mOrderDataTable.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void AtTheRowLimitASortedTableGoesBackToIdOrderAndKnownRowsStillUpdate()
+        {
+            var limit = BaseModel.dataGridViewMaxSortCount;
+            BaseModel.dataGridViewMaxSortCount = 2;
+            try
+            {
+                using (var s = new Session().Open())
+                {
+                    s.Order("cu2702", "买", "开仓", 65000, 1);
+                    s.Order("cu2702", "买", "开仓", 66000, 1);
+                    ClickHeader(s.Grid("orderDataGridView"), "LocalOrderID");
+                    ClickHeader(s.Grid("unTradedDataGridView"), "LocalOrderID");
+                    s.Order("cu2702", "买", "开仓", 67000, 1);
+                    SelectRow(s.Grid("unTradedDataGridView"), "LocalOrderID", "1");
+                    Click(s.MainForm, "cancelOrderButton");
+                    s.MainForm.SyncData();
+                    Assert.Equal(new[] { "3", "2" }, Column(s.Grid("unTradedDataGridView"), "LocalOrderID"));
+                    Assert.Equal(new[] { "已报入", "已报入", "已撤单" }, Column(s.Grid("orderDataGridView"), "OrderStatus"));
+                }
+            }
+            finally
+            {
+                BaseModel.dataGridViewMaxSortCount = limit;
             }
         }
     }

@@ -763,7 +763,7 @@ namespace CALVOVIA.CAPI
         private static extern int CXTFGetExchangeCount(int instanceID);
 
         [DllImport("libxele_futures_trader_api_c.dll", EntryPoint = "CXTFGetExchange")]
-        private static extern int CXTFGetExchange(int pos, int instanceID);
+        private static extern IntPtr CXTFGetExchange(int pos, int instanceID);
 
         [DllImport("libxele_futures_trader_api_c.dll", EntryPoint = "CXTFGetInstrumentCount")]
         private static extern int CXTFGetInstrumentCount(int instanceID);
@@ -918,7 +918,7 @@ namespace CALVOVIA.CAPI
             return CXTFGetExchangeCount(mInstanceID);
         }
 
-        public int GetExchangeWF(int pos)
+        public IntPtr GetExchangeWF(int pos)
         {
             return CXTFGetExchange(pos, mInstanceID);
         }

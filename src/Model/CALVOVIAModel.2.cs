@@ -747,6 +747,7 @@ namespace CALVOVIA.Model
                         // 排序
                         UnTradedDataTableSort(mSortStr);
                         mUnTradedOrderDataTable.AcceptChanges();
+                        RefreshUnTradedOrderDict();
                     }
 
                     DataRow dr = mUnTradedOrderDataTable.NewRow();
@@ -849,6 +850,7 @@ namespace CALVOVIA.Model
                     // 排序
                     OrderDataTableSort(mSortStr);
                     mOrderDataTable.AcceptChanges();
+                    RefreshOrderDict();
                 }
 
                 DataRow dr = mOrderDataTable.NewRow();
@@ -936,6 +938,7 @@ namespace CALVOVIA.Model
                     // 排序
                     OptionExecOrderDataTableSort(mSortStr);
                     mOptionExecOrderDataTable.AcceptChanges();
+                    RefreshOptionExecOrderDict();
                 }
 
                 DataRow dr = mOptionExecOrderDataTable.NewRow();

@@ -371,8 +371,8 @@ public class CombPositionModelItem
         CombMargin = decimal.Round(Convert.ToDecimal(cptr.margin), BaseModel.showDecimalNum);
         CombHedgeFlag = CXTFDataType.GetCombineHedgeStr(cptr.combHedgeFlag);
 
-        // When no combination instrument is found, ID, direction, type and index keep whatever the
-        // item held before. A reused item therefore carries the previous record's values.
+        // When no combination instrument is found, ID, direction, type and index go back to their
+        // defaults, so a reused item carries none of the previous record's values.
         IntPtr combInstPtr = CXTFApiManager.CXTFGetCombInstrumentByCombPosition(ptr);
         if (combInstPtr != IntPtr.Zero)
         {
@@ -382,6 +382,14 @@ public class CombPositionModelItem
             DirectionByte = combInstCPtr.combDirection;
             CombCombType = CXTFDataType.GetCombineTypeStr(combInstCPtr.combType);
             CombineInstrumentIndex = combInstCPtr.combInstrumentIndex;
+        }
+        else
+        {
+            CombineInstrumentID = null;
+            CombDirection = null;
+            DirectionByte = 0;
+            CombCombType = null;
+            CombineInstrumentIndex = 0;
         }
         return 0;
     }
@@ -456,15 +464,16 @@ public class CombPositionModel
             if (combPositionPtr != IntPtr.Zero)
             {
                 tmpCombPositionItem.SetByCombPositionPtr(combPositionPtr);
-                // Zero positions get no key, so UpdateCombPosition drops their rows from the
-                // table.
-                if (tmpCombPositionItem.CombPosition != 0)
+                // Zero positions, and positions whose combination instrument is not found, get no
+                // key, so UpdateCombPosition drops their rows from the table.
+                if (tmpCombPositionItem.CombPosition != 0 && tmpCombPositionItem.CombineInstrumentID != null)
                 {
                     // Packs index and direction into one key, e.g. index 5, direction 1 gives (5
                     // << 8) | 1 = 0x501 = 1281. Index bits above 24 shift out of the uint. A
-                    // repeated key makes Add throw ArgumentException.
+                    // repeated key, such as the same combination under another hedge flag, keeps
+                    // the last position, as the table holds one row per instrument and direction.
                     UInt32 key = (tmpCombPositionItem.CombineInstrumentIndex << 8) | tmpCombPositionItem.DirectionByte;
-                    newCombPositionDict.Add(key, combPositionPtr);
+                    newCombPositionDict[key] = combPositionPtr;
                 }
             }
         }

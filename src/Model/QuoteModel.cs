@@ -303,10 +303,11 @@ namespace CALVOVIA.Model
                 {
                     if (this.mQuoteDataTable.DefaultView.Sort != this.mSortStr)
                     {
-                        // QuoteDataTableSort replaces the table, and mQuoteDict then points to
-                        // rows of the old one.
+                        // QuoteDataTableSort replaces the table, so mQuoteDict is pointed at
+                        // the new table's rows.
                         this.QuoteDataTableSort(this.mSortStr);
                         this.mQuoteDataTable.AcceptChanges();
+                        this.RefreshQuoteDict();
                     }
                 }
 

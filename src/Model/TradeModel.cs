@@ -160,6 +160,7 @@ namespace CALVOVIA.Model {
                         this.mTradeDataTable.DefaultView.Sort != mSortStr) {
                     this.TradeDataTableSort(mSortStr);
                     this.mTradeDataTable.AcceptChanges();
+                    this.RefreshTradeDict();
                 }
                 DataRow dr = this.mTradeDataTable.NewRow();
                 this.SetTradeDataRow(ref dr, (TradeModelItem)item);

@@ -41,8 +41,11 @@ namespace CALVOVIA.Model
             TradePrice = Decimal.Round(Convert.ToDecimal(trade.tradePrice), BaseModel.showDecimalNum);
             TradeVolume = trade.tradeVolume;
             TradeTime = trade.tradeTime;
-            // If the trade has no order, OrderFlag, SysOrderID and InstrumentID keep their
-            // previous or default values, which matters when the item is reused.
+            // If the trade has no order, OrderFlag, SysOrderID and InstrumentID keep these
+            // defaults, also when the item is reused.
+            OrderFlag = null;
+            SysOrderID = 0;
+            InstrumentID = null;
             if (trade.order != IntPtr.Zero)
             {
                 CXTFOrder order = (CXTFOrder)Marshal.PtrToStructure(trade.order, typeof(CXTFOrder));

@@ -238,6 +238,21 @@ namespace CALVOVIA.View
             {
                 UpdatePositions();
             }
+            // At the row limit a model puts a table sorted by a header click back in Id order,
+            // which replaces the table.
+            Rebind(orderDataGridView, mOrderModel.mOrderDataTable);
+            Rebind(unTradedDataGridView, mOrderModel.mUnTradedOrderDataTable);
+            Rebind(optionExecOrderDataGridView, mOrderModel.mOptionExecOrderDataTable);
+            Rebind(tradeDataGridView, mTradeModel.mTradeDataTable);
+            Rebind(quoteDataGridView, mQuoteModel.mQuoteDataTable);
+        }
+
+        private static void Rebind(DataGridView grid, DataTable table)
+        {
+            if (grid.DataSource != table)
+            {
+                grid.DataSource = table;
+            }
         }
 
         private void SyncTimerTick(object sender, EventArgs e)

@@ -89,11 +89,10 @@ namespace CALVOVIA.View
             volumeNumericUpDown.Maximum = volume;
         }
 
-        public UInt16 GetVolume()
+        public UInt32 GetVolume()
         {
-            // decimal.ToUInt16 throws OverflowException above 65535; the designer maximum of 65535
-            // keeps the value in range.
-            return decimal.ToUInt16(volumeNumericUpDown.Value);
+            // CXTFExecOrder.volume is 32-bit and SetMaxVolume takes an int, so any allowed value fits.
+            return decimal.ToUInt32(volumeNumericUpDown.Value);
         }
 
         private void okButtonClick(object sender, EventArgs e)
