@@ -519,14 +519,14 @@ public class CombPositionModel
 
         // One item is refilled for every entry; each row copies its values, so rows do not share
         // state with it.
-        CombPositionModelItem cptr = new CombPositionModelItem(); ;
+        CombPositionModelItem item = new CombPositionModelItem();
         foreach (KeyValuePair<uint, IntPtr> newpair in newCombPositionDict)
         {
-            cptr.SetByCombPositionPtr(newpair.Value);
+            item.SetByCombPositionPtr(newpair.Value);
             if (!mCombPositionDict.ContainsKey(newpair.Key))
             {
                 DataRow newRow = mCombPositionDataTable.NewRow();
-                SetCombPositionDataRow(ref newRow, cptr);
+                SetCombPositionDataRow(ref newRow, item);
                 // Only changes the physical order in Rows; DefaultView applies its own sort
                 // regardless.
                 if (mCombPositionDataTable.DefaultView.Sort.Contains("DESC"))
@@ -542,7 +542,7 @@ public class CombPositionModel
             else
             {
                 DataRow oldRow = mCombPositionDict[newpair.Key];
-                SetCombPositionDataRow(ref oldRow, cptr);
+                SetCombPositionDataRow(ref oldRow, item);
             }
         }
     }
@@ -566,8 +566,8 @@ public class InstrumentModelItem
     public string ExpireDate { get; set; }
     public decimal UpperLimitPrice { get; set; }
     public decimal LowerLimitPrice { get; set; }
-    public decimal LongMarginRationByMoney { get; set; }
-    public decimal ShortMarginRationByMoney { get; set; }
+    public decimal LongMarginRatioByMoney { get; set; }
+    public decimal ShortMarginRatioByMoney { get; set; }
     public decimal OpenRatioByMoney { get; set; }
     public decimal OpenRatioByVolume { get; set; }
     public decimal CloseRatioByMoney { get; set; }
@@ -630,8 +630,8 @@ public class InstrumentModelItem
         if (mgrptr != IntPtr.Zero)
         {
             CXTFMarginRatio mgr = (CXTFMarginRatio)Marshal.PtrToStructure(mgrptr, typeof(CXTFMarginRatio));
-            LongMarginRationByMoney = decimal.Round(Convert.ToDecimal(mgr.longMarginRatioByMoney), BaseModel.showDecimalNum);
-            ShortMarginRationByMoney = decimal.Round(Convert.ToDecimal(mgr.shortMarginRatioByMoney), BaseModel.showDecimalNum);
+            LongMarginRatioByMoney = decimal.Round(Convert.ToDecimal(mgr.longMarginRatioByMoney), BaseModel.showDecimalNum);
+            ShortMarginRatioByMoney = decimal.Round(Convert.ToDecimal(mgr.shortMarginRatioByMoney), BaseModel.showDecimalNum);
         }
         //.取得手续费费率
         IntPtr cmmPtr = CXTFApiManager.CXTFGetCommissionRatio(1, ptr);

@@ -21,8 +21,8 @@ namespace CALVOVIA.Model
             dr["expireDate"] = item.ExpireDate;
             dr["upperLimitPrice"] = item.UpperLimitPrice;
             dr["lowerLimitPrice"] = item.LowerLimitPrice;
-            dr["longMarginRatioByMoney"] = item.LongMarginRationByMoney;
-            dr["shortMarginRatioByMoney"] = item.ShortMarginRationByMoney;
+            dr["longMarginRatioByMoney"] = item.LongMarginRatioByMoney;
+            dr["shortMarginRatioByMoney"] = item.ShortMarginRatioByMoney;
             dr["openRatioByMoney"] = item.OpenRatioByMoney;
             dr["openRatioByVolume"] = item.OpenRatioByVolume;
             dr["closeRatioByMoney"] = item.CloseRatioByMoney;

@@ -234,7 +234,7 @@ namespace CALVOVIA.Model
             int total = mOrdersQueue.Count;
             while (true)
             {
-                bool flag = false;
+                bool dequeued = false;
                 lock (mOrdersPtrLock)
                 {
                     if (mOrdersQueue.Count > 0)
@@ -243,14 +243,14 @@ namespace CALVOVIA.Model
                         // A single item is reused for every entry; only its SysOrderID is needed
                         // here, and the full fields are read again in the second pass.
                         item.SetByPtr(errorCodePtr.ErrorCode, errorCodePtr.Ptr);
-                        flag = true;
+                        dequeued = true;
                         // Keyed by SysOrderID, so a later update for the same order replaces an
                         // earlier one and only the last queued state per order reaches the tables,
                         // applied in ascending SysOrderID order.
                         errorCodePtrs[item.SysOrderID] = errorCodePtr;
                     }
                 }
-                if (!flag)
+                if (!dequeued)
                 {
                     break;
                 }
@@ -303,7 +303,7 @@ namespace CALVOVIA.Model
         /// </summary>
         public bool SyncOrderData()
         {
-            bool flag = false;
+            bool dequeued = false;
             OrderModelItem item;
             IntPtr ptr = IntPtr.Zero;
             Int32 errorCode = 0;
@@ -317,10 +317,10 @@ namespace CALVOVIA.Model
                     ErrorCodePtr errorCodePtr = mOrdersQueue.Dequeue();
                     errorCode = errorCodePtr.ErrorCode;
                     ptr = errorCodePtr.Ptr;
-                    flag = true;
+                    dequeued = true;
                 }
             }
-            if (!flag)
+            if (!dequeued)
             {
                 return false;
             }
@@ -373,9 +373,9 @@ namespace CALVOVIA.Model
             mUnTradedOrderDataTable.Columns.Add("LocalOrderID", typeof(Int32));
             mUnTradedOrderDataTable.Columns.Add("InstrumentID");
             mUnTradedOrderDataTable.Columns.Add("Ptr", typeof(IntPtr));
-            DataColumn[] dctmp = new DataColumn[1];
-            dctmp[0] = mUnTradedOrderDataTable.Columns["Id"];
-            mUnTradedOrderDataTable.PrimaryKey = dctmp;
+            DataColumn[] keys = new DataColumn[1];
+            keys[0] = mUnTradedOrderDataTable.Columns["Id"];
+            mUnTradedOrderDataTable.PrimaryKey = keys;
             mUnTradedOrderDataTable.DefaultView.Sort = mSortStr;
         }
 
@@ -484,9 +484,9 @@ namespace CALVOVIA.Model
             mOrderDataTable.Columns.Add("InstrumentID");
             mOrderDataTable.Columns.Add("ErrorCode", typeof(Int32));
             mOrderDataTable.Columns.Add("Ptr", typeof(IntPtr));
-            DataColumn[] dctmp = new DataColumn[1];
-            dctmp[0] = mOrderDataTable.Columns["Id"];
-            mOrderDataTable.PrimaryKey = dctmp;
+            DataColumn[] keys = new DataColumn[1];
+            keys[0] = mOrderDataTable.Columns["Id"];
+            mOrderDataTable.PrimaryKey = keys;
             mOrderDataTable.DefaultView.Sort = mSortStr;
         }
 
@@ -572,9 +572,9 @@ namespace CALVOVIA.Model
             mOptionExecOrderDataTable.Columns.Add("InstrumentID");
             mOptionExecOrderDataTable.Columns.Add("ErrorCode", typeof(Int32));
             mOptionExecOrderDataTable.Columns.Add("Ptr", typeof(IntPtr));
-            DataColumn[] dctmp = new DataColumn[1];
-            dctmp[0] = mOptionExecOrderDataTable.Columns["Id"];
-            mOptionExecOrderDataTable.PrimaryKey = dctmp;
+            DataColumn[] keys = new DataColumn[1];
+            keys[0] = mOptionExecOrderDataTable.Columns["Id"];
+            mOptionExecOrderDataTable.PrimaryKey = keys;
             mOptionExecOrderDataTable.DefaultView.Sort = mSortStr;
         }
 

@@ -121,10 +121,10 @@ namespace CALVOVIA.Model
                     {
                         continue;
                     }
-                    PositionDetailModelItem tmp = new PositionDetailModelItem(positionDetailPtr, instrumentPtr, position.direction);
-                    string key = string.Format("{0:D10}{1}{2}", tmp.OpenTradeID, tmp.InstrumentID, tmp.Direction);
+                    PositionDetailModelItem item = new PositionDetailModelItem(positionDetailPtr, instrumentPtr, position.direction);
+                    string key = string.Format("{0:D10}{1}{2}", item.OpenTradeID, item.InstrumentID, item.Direction);
                     // Add throws if two details share a key, which would abort the whole refresh.
-                    positionDetailDict.Add(key, tmp);
+                    positionDetailDict.Add(key, item);
 
                 }
             }
@@ -172,25 +172,25 @@ namespace CALVOVIA.Model
         /// </summary>
         private void UpdatePositionDetail(ref SortedDictionary<string, PositionDetailModelItem> newPositionDetailDict)
         {
-            List<string> notExistNewOrderList = new List<string>();
+            List<string> deleteList = new List<string>();
             foreach (KeyValuePair<string, DataRow> item in this.mPositionDetailDict)
             {
                 if (!newPositionDetailDict.ContainsKey(item.Key))
                 {
-                    notExistNewOrderList.Add(item.Key);
+                    deleteList.Add(item.Key);
                 }
             }
 
             //Delete
-            foreach (string item in notExistNewOrderList)
+            foreach (string item in deleteList)
             {
                 // Delete only marks the row; it is removed from the table by the AcceptChanges
                 // that follows in UpdateByAccountPtr.
                 this.mPositionDetailDict[item].Delete();
                 this.mPositionDetailDict.Remove(item);
             }
-            notExistNewOrderList.Clear();
-            notExistNewOrderList = null;
+            deleteList.Clear();
+            deleteList = null;
 
 
             foreach (KeyValuePair<string, PositionDetailModelItem> item in newPositionDetailDict)

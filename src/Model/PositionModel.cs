@@ -128,7 +128,7 @@ namespace CALVOVIA.Model
         /// </summary>
         public int UpdateByAccountPtr(IntPtr ptr)
         {
-            Dictionary<string, PositionModelItem> newOrderDict = new Dictionary<string, PositionModelItem>();
+            Dictionary<string, PositionModelItem> newPositionDict = new Dictionary<string, PositionModelItem>();
 
             int totalPosition = CXTFApiManager.CXTFGetPositionCount(ptr);
             for (int i = 0; i < totalPosition; i++)
@@ -136,19 +136,19 @@ namespace CALVOVIA.Model
                 IntPtr posPtr = CXTFApiManager.CXTFGetPosition(i, ptr);
                 if (posPtr != IntPtr.Zero && CXTFApiManager.CXTFGetInstrumentByPosition(posPtr) != IntPtr.Zero)
                 {
-                    PositionModelItem tmp = new PositionModelItem(posPtr);
+                    PositionModelItem item = new PositionModelItem(posPtr);
                     // Key is instrument ID followed by the direction text, e.g. "IF2406" + a
                     // direction string. Add throws if the account reports two positions with the
                     // same pair.
-                    string key = tmp.InstrumentID + tmp.Direction;
-                    newOrderDict.Add(key, tmp);
+                    string key = item.InstrumentID + item.Direction;
+                    newPositionDict.Add(key, item);
                 }
             }
             
-            UpdatePositionData(ref newOrderDict);
+            UpdatePositionData(ref newPositionDict);
             this.mPositionDataTable.AcceptChanges();
-            newOrderDict.Clear();
-            newOrderDict = null;
+            newPositionDict.Clear();
+            newPositionDict = null;
 
             // Full forced collection after every refresh, blocking the caller.
             GC.Collect();
@@ -164,25 +164,25 @@ namespace CALVOVIA.Model
         /// </summary>
         public void UpdatePositionData(ref Dictionary<string, PositionModelItem> newPositionDict)
         {
-            List<string> notExistNewOrderList = new List<string>();
+            List<string> deleteList = new List<string>();
             foreach (KeyValuePair<string, DataRow> item in this.mPositionDict)
             {
                 if (!newPositionDict.ContainsKey(item.Key))
                 {
-                    notExistNewOrderList.Add(item.Key);
+                    deleteList.Add(item.Key);
                 }
             }
 
             //Delete
-            foreach (string item in notExistNewOrderList)
+            foreach (string item in deleteList)
             {
                 // Rows are only marked deleted here and dropped by the AcceptChanges after this
                 // call.
                 this.mPositionDict[item].Delete();
                 this.mPositionDict.Remove(item);
             }
-            notExistNewOrderList.Clear();
-            notExistNewOrderList = null;
+            deleteList.Clear();
+            deleteList = null;
 
 
             foreach (KeyValuePair<string, PositionModelItem> item in newPositionDict)

@@ -67,10 +67,10 @@ namespace CALVOVIA.Model
 
             //从quote中读取对备报价合约ID
             this.InstrumentID = "";
-            IntPtr tmpPtr = CXTFApiManager.CXTFGetInstrumentByQuote(this.Ptr);
-            if (tmpPtr != IntPtr.Zero)
+            IntPtr instrumentPtr = CXTFApiManager.CXTFGetInstrumentByQuote(this.Ptr);
+            if (instrumentPtr != IntPtr.Zero)
             {
-                CXTFInstrument instrument = (CXTFInstrument)Marshal.PtrToStructure(tmpPtr, typeof(CXTFInstrument));
+                CXTFInstrument instrument = (CXTFInstrument)Marshal.PtrToStructure(instrumentPtr, typeof(CXTFInstrument));
                 this.InstrumentID = instrument.instrumentID;
             }
 
@@ -184,14 +184,14 @@ namespace CALVOVIA.Model
             // One item object is reused for every quote; this works only because UpdateQuote
             // copies its values into a row.
             QuoteModelItem item = new QuoteModelItem();
-            int ct = 0;
+            int cnt = 0;
             int total = this.mQuotesQueue.Count;
             
             while (true)
             {
                 IntPtr ptr = IntPtr.Zero;
                 Int32 errorCode = 0;
-                bool b = false;
+                bool dequeued = false;
                 lock (this.mQuotesPtrLock)
                 {
                     if (this.mQuotesQueue.Count > 0)
@@ -199,34 +199,34 @@ namespace CALVOVIA.Model
                         ErrorCodePtr quoteItem = this.mQuotesQueue.Dequeue();
                         ptr = quoteItem.Ptr;
                         errorCode = quoteItem.ErrorCode;
-                        b = true;
+                        dequeued = true;
                     }
                 }
 
-                if (!b)
+                if (!dequeued)
                 {
                     break;
                 }
 
                 quoteDict[ptr] = errorCode;
 
-                ct++;
-                if (ct >= total)
+                cnt++;
+                if (cnt >= total)
                 {
                     break;
                 }
 
                 // Logs roughly ten progress lines; with total 50 the step is 6, logging at counts
                 // 1, 7, 13 and so on.
-                if (ct % (total / 10 + 1) == 1)
+                if (cnt % (total / 10 + 1) == 1)
                 {
-                    CALVOVIALog.INF(string.Format("quote cnt={0}, total={1}", ct, total));
+                    CALVOVIALog.INF(string.Format("quote cnt={0}, total={1}", cnt, total));
                 }
             }
 
-            foreach (KeyValuePair<IntPtr, Int32> dic in quoteDict)
+            foreach (KeyValuePair<IntPtr, Int32> pair in quoteDict)
             {
-                item.SetByPtr(dic.Value, dic.Key);
+                item.SetByPtr(pair.Value, pair.Key);
                 this.UpdateQuote(item);
             }
            
@@ -243,7 +243,7 @@ namespace CALVOVIA.Model
 
         public bool SyncQuoteData()
         {
-            bool b = false;
+            bool dequeued = false;
             QuoteModelItem item;
             IntPtr ptr = IntPtr.Zero;
             Int32 errorCode = 0;
@@ -257,11 +257,11 @@ namespace CALVOVIA.Model
                     ErrorCodePtr quoteItem = this.mQuotesQueue.Dequeue();
                     ptr = quoteItem.Ptr;
                     errorCode = quoteItem.ErrorCode;
-                    b = true;
+                    dequeued = true;
                 }
             }
 
-            if (!b)
+            if (!dequeued)
             {
                 return false;
             }

@@ -69,7 +69,7 @@ namespace CALVOVIA.Model {
         }
 
         public void LoadTradeData() {
-            HashSet<IntPtr> hashSet = new HashSet<IntPtr>();
+            HashSet<IntPtr> tradePtrs = new HashSet<IntPtr>();
             TradeModelItem item = new TradeModelItem();
             int cnt = 0;
             // This count is taken once, so pointers queued while the drain runs are left for a
@@ -77,18 +77,18 @@ namespace CALVOVIA.Model {
             int totalCnt = this.mTradeQueue.Count;
             while (true) {
                 IntPtr ptr = IntPtr.Zero;
-                bool flag = false;
+                bool dequeued = false;
                 lock (this.mTradePtrLock) {
                     if (this.mTradeQueue.Count > 0) {
                         ptr = this.mTradeQueue.Dequeue();
-                        flag = true;
+                        dequeued = true;
                     }
                 }
-                if (!flag) {
+                if (!dequeued) {
                     break;
                 }
                 // The same pointer queued more than once is applied only once.
-                hashSet.Add(ptr);
+                tradePtrs.Add(ptr);
                 cnt ++;
                 if (cnt >= totalCnt) {
                     break;
@@ -100,8 +100,8 @@ namespace CALVOVIA.Model {
                 }
             }
             cnt = 0;
-            totalCnt = hashSet.Count;
-            foreach (var ptr in hashSet) {
+            totalCnt = tradePtrs.Count;
+            foreach (var ptr in tradePtrs) {
                 item.SetByPtr(ptr);
                 UpdateTrade(item);
                 cnt ++;
@@ -112,23 +112,23 @@ namespace CALVOVIA.Model {
             // Marks every added or changed row as unchanged, so later edits start from a clean
             // state.
             this.mTradeDataTable.AcceptChanges();
-            hashSet.Clear();
-            hashSet = null;
+            tradePtrs.Clear();
+            tradePtrs = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
             GC.Collect();
         }
 
         public bool SyncTradeData() {
-            bool flag = false;
+            bool dequeued = false;
             IntPtr ptr = IntPtr.Zero;
             if (this.mTradeQueue.Count > 0) {
                 lock(this.mTradePtrLock) {
                     ptr = this.mTradeQueue.Dequeue();
-                    flag = true;
+                    dequeued = true;
                 }
             }
-            if (!flag) {
+            if (!dequeued) {
                 return false;
             }
             TradeModelItem item = new TradeModelItem(ptr);

@@ -13,11 +13,11 @@ namespace CALVOVIA.View
 
         public CXTFApiManager mCXTFApiManager;
         public LoginInfoModel mLoginInfoModel;
-        public MoreConfigForm(ref LoginInfoModel loginInfoMode)
+        public MoreConfigForm(ref LoginInfoModel loginInfoModel)
         {            
             InitializeComponent();
 
-            mLoginInfoModel = loginInfoMode;
+            mLoginInfoModel = loginInfoModel;
             mSaveLoginInfoModel = new LoginInfoModel();
 
             appIDTextBox.DataBindings.Add("Text", mLoginInfoModel, "appID");
@@ -63,15 +63,15 @@ namespace CALVOVIA.View
 
             s += authCodeTextBox.Text == "" ? " AUTH_CODE 为空\n" : "";
 
-            IPAddress a;
+            IPAddress address;
             if (queryServerIpTextBox.Text == "")
                 s += " QUERY_SERVER_IP 为空\n";
-            else if (!IPAddress.TryParse(queryServerIpTextBox.Text, out a))
+            else if (!IPAddress.TryParse(queryServerIpTextBox.Text, out address))
                 s += " QUERY_SERVER_IP Invalid\n";
 
             if (tradeServerIpTextBox.Text == "")
                 s += " TRADE_SERVER_IP 为空\n";
-            else if (!IPAddress.TryParse(tradeServerIpTextBox.Text, out a))
+            else if (!IPAddress.TryParse(tradeServerIpTextBox.Text, out address))
                 s += " TRADE_SERVER_IP Invalid\n";
 
             if (s != "")

@@ -24,7 +24,7 @@ namespace CALVOVIA.View
 
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
-        private System.Windows.Forms.Label selfCLoseLabel;
+        private System.Windows.Forms.Label selfCloseLabel;
         private System.Windows.Forms.Label instLabelHeader;
         private System.Windows.Forms.Label volLabelHeader;
         private System.Windows.Forms.Panel selfClosePanel;
@@ -60,7 +60,7 @@ namespace CALVOVIA.View
 
             if (!status)
             {
-                selfCLoseLabel.Location = new System.Drawing.Point(40, 84);
+                selfCloseLabel.Location = new System.Drawing.Point(40, 84);
                 selfClosePanel.Location = new System.Drawing.Point(124, 79);
                 selfClosePanel.BringToFront();
             }
@@ -157,7 +157,7 @@ namespace CALVOVIA.View
         {
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
-            this.selfCLoseLabel = new System.Windows.Forms.Label();
+            this.selfCloseLabel = new System.Windows.Forms.Label();
             this.instLabelHeader = new System.Windows.Forms.Label();
             this.volLabelHeader = new System.Windows.Forms.Label();
             this.selfClosePanel = new System.Windows.Forms.Panel();
@@ -196,14 +196,14 @@ namespace CALVOVIA.View
             this.cancelButton.UseVisualStyleBackColor = true;
             this.cancelButton.Click += new System.EventHandler(this.cancelButtonClick);
             // 
-            // selfCLoseLabel
+            // selfCloseLabel
             // 
-            this.selfCLoseLabel.AutoSize = true;
-            this.selfCLoseLabel.Location = new System.Drawing.Point(40, 114);
-            this.selfCLoseLabel.Name = "selfCLoseLabel";
-            this.selfCLoseLabel.Size = new System.Drawing.Size(65, 12);
-            this.selfCLoseLabel.TabIndex = 2;
-            this.selfCLoseLabel.Text = "自对冲标记";
+            this.selfCloseLabel.AutoSize = true;
+            this.selfCloseLabel.Location = new System.Drawing.Point(40, 114);
+            this.selfCloseLabel.Name = "selfCloseLabel";
+            this.selfCloseLabel.Size = new System.Drawing.Size(65, 12);
+            this.selfCloseLabel.TabIndex = 2;
+            this.selfCloseLabel.Text = "自对冲标记";
             // 
             // instLabelHeader
             // 
@@ -348,7 +348,7 @@ namespace CALVOVIA.View
             this.Controls.Add(this.selfClosePanel);
             this.Controls.Add(this.volLabelHeader);
             this.Controls.Add(this.instLabelHeader);
-            this.Controls.Add(this.selfCLoseLabel);
+            this.Controls.Add(this.selfCloseLabel);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
             this.MaximizeBox = false;
