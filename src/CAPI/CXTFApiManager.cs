@@ -214,7 +214,7 @@ namespace CALVOVIA.CAPI
                 | SetOneConfig("TRADE_SERVER_IP", loginInfoModel.TradeServerIP, 6)
                 | SetOneConfig("TRADE_SERVER_PORT", loginInfoModel.TradeServerPort.ToString(), 7)
                 | SetOneConfig("WARM_INTERVAL", loginInfoModel.WarmInterval.ToString(), 8)
-                | SetOneConfig("TRADE_LOG_ENABLED", (loginInfoModel.TradeLogEnable == true) ? "true" : "false", 9)
+                | SetOneConfig("TRADE_LOG_ENABLED", loginInfoModel.TradeLogEnable ? "true" : "false", 9)
                 | SetOneConfig("TCP_WORKER_BUSY_LOOP_ENABLED", "false", 10)
                 | SetOneConfig("WIN_TASK_INTERVAL", "1000", 11)
                 | SetOneConfig("WIN_TCP_INTERVAL", "1000", 12)
@@ -449,13 +449,13 @@ namespace CALVOVIA.CAPI
         /// </summary>
         private void OnAccount(int calvoviaEvent, int action, IntPtr account)
         {
-            CALVOVIALog.INF($"<onAccount> event[{calvoviaEvent}], action[{action}], [0x{ account.ToString()}]");
+            CALVOVIALog.INF($"<onAccount> event[{calvoviaEvent}], action[{action}], [0x{account}]");
             UpdateAccount();
         }
 
         private void OnExchange(int calvoviaEvent, int channelID, IntPtr exchange)
         {
-            CALVOVIALog.DBG($"<onExchange> event[{calvoviaEvent}], channelID[{channelID}], Ptr[0x{exchange.ToString()}]");
+            CALVOVIALog.DBG($"<onExchange> event[{calvoviaEvent}], channelID[{channelID}], Ptr[0x{exchange}]");
         }
 
         private void OnInstrument(int calvoviaEvent, IntPtr instrument)

@@ -290,7 +290,7 @@ namespace CALVOVIA.Model
                 PositionProfit = decimal.Round(Convert.ToDecimal(cptr.positionProfit), BaseModel.showDecimalNum);
                 CloseProfit = decimal.Round(Convert.ToDecimal(cptr.closeProfit), BaseModel.showDecimalNum);
                 LastLocalOrderID = cptr.lastLocalOrderID;
-                LastLocalActionID = (uint)(cptr.lastLocalActionID);
+                LastLocalActionID = (uint)cptr.lastLocalActionID;
             }
             catch (Exception ex)
             {
@@ -590,7 +590,6 @@ public class InstrumentModelItem
     /// <returns></returns>
     public int SetByInstrumentPtr(IntPtr ptr)
     {
-        int ret = 0;
         Ptr = ptr;
         //. 合约代码及其它基本信息
         CXTFInstrument cptr = (CXTFInstrument)Marshal.PtrToStructure(ptr, typeof(CXTFInstrument));
@@ -646,7 +645,7 @@ public class InstrumentModelItem
             CloseTodayRatioByMoney = decimal.Round(Convert.ToDecimal(cmm.closeTodayRatioByMoney), BaseModel.showDecimalNum);
             CloseTodayRatioByVolume = decimal.Round(Convert.ToDecimal(cmm.closeTodayRatioByVolume), BaseModel.showDecimalNum);
         }
-        return ret;
+        return 0;
     }
 }
 }

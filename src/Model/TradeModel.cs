@@ -163,7 +163,7 @@ namespace CALVOVIA.Model {
                     this.RefreshTradeDict();
                 }
                 DataRow dr = this.mTradeDataTable.NewRow();
-                this.SetTradeDataRow(ref dr, (TradeModelItem)item);
+                this.SetTradeDataRow(ref dr, item);
 
                 // In a descending view, new rows go to the top, so the newest trade shows first
                 // without sorting again.
