@@ -179,7 +179,7 @@ namespace CALVOVIA.CAPI
                 }
                 else
                 {
-                    CALVOVIALog.ERR($"<SetConfigWF> [{name}] => [{"******"}] failed! [{retCode}]");
+                    CALVOVIALog.ERR($"<SetConfigWF> [{name}] => [******] failed! [{retCode}]");
                 }
                 return 1 << index;
             }
@@ -189,7 +189,7 @@ namespace CALVOVIA.CAPI
             }
             else
             {
-                CALVOVIALog.INF($"<SetConfigWF> [{name}] => [{"******"}]");
+                CALVOVIALog.INF($"<SetConfigWF> [{name}] => [******]");
             }
             return 0;
         }
@@ -253,7 +253,7 @@ namespace CALVOVIA.CAPI
             var ptrAccount = GetAccountWF();
             if (ptrAccount == IntPtr.Zero)
             {
-                CALVOVIALog.INF($"query account get empty account ptr");
+                CALVOVIALog.INF("query account get empty account ptr");
                 return;
             }
             mAccountForm.mAccountModel?.SetByAccountPtr(ptrAccount);
@@ -275,7 +275,7 @@ namespace CALVOVIA.CAPI
                 if (isFirstTime)
                 {
                     //login
-                    CALVOVIALog.INF($"<LoginWF> start...");
+                    CALVOVIALog.INF("<LoginWF> start...");
                     mLoginForm?.UpdateStatusText("用户开始登录...");
                     // Login is requested from inside the start callback. Its result arrives later
                     // through OnLogin.
@@ -289,14 +289,14 @@ namespace CALVOVIA.CAPI
                     }
                     else
                     {
-                        CALVOVIALog.INF($"<LoginWF> success!");
+                        CALVOVIALog.INF("<LoginWF> success!");
                         mLoginForm?.UpdateStatusText("用户登录请求成功!");
                         IsNeedStop = false;
                     }
                 }
                 else
                 {
-                    mLoginForm?.UpdateStatusText($"启动失败！");
+                    mLoginForm?.UpdateStatusText("启动失败！");
                     IsNeedStop = true;
                     return;
                 }
@@ -325,10 +325,10 @@ namespace CALVOVIA.CAPI
 
         private void OnServerReboot()
         {
-            CALVOVIALog.INF($"<onServerReboot>");
+            CALVOVIALog.INF("<onServerReboot>");
             if (SyncFormEnable)
             {
-                mMainForm.ExitShowDialog(0, $"OnServerReboot 调用");
+                mMainForm.ExitShowDialog(0, "OnServerReboot 调用");
             }
         }
 
